@@ -91,8 +91,8 @@ namespace DORNELIN.Tests
         }
 
         /// <summary>
-        /// Each nav link, resolved as a browser would against the base href, reaches the page whose
-        /// heading it shows.
+        /// Each nav link, resolved against the app root that App's base href names, reaches the page
+        /// whose heading it shows.
         /// </summary>
         [Fact]
         public async Task NavLinksReachTheirPages()
