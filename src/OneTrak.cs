@@ -88,7 +88,7 @@ namespace DORNELIN.Pages
 
         /// <summary>
         /// Each AddGallery call uses a single outer number, and the numbers after it only need to
-        /// be distinct and increasing. Here they go 6, then 16.
+        /// be distinct and increasing. Here the two calls take 6 and 18.
         /// </summary>
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
